@@ -54,12 +54,16 @@ namespace JarisFLVPackager.Tests
             return this;
         }
 
-        /// <summary>Waits for a dialog that has a button with this text, then clicks it, after filling its file-name box where a path is given.</summary>
+        /// <summary>
+        /// Waits for a dialog that has a button with this text, then clicks it, after filling its
+        /// file-name box where a path is given; then waits until the dialog has returned.
+        /// </summary>
         public Session Answer(string button, string path = null)
         {
+            Form dialog = null;
             steps.Add(() =>
             {
-                Form dialog = Application.OpenForms.Cast<Form>().FirstOrDefault(f => f != form && f.Controls.OfType<Button>().Any(b => b.Text == button));
+                dialog = Application.OpenForms.Cast<Form>().FirstOrDefault(f => f != form && f.Controls.OfType<Button>().Any(b => b.Text == button));
                 if (dialog == null) return false;
                 if (path != null)
                     dialog.Controls.OfType<ComboBox>().First(c => c.GetType() == typeof(ComboBox) && c.DropDownStyle == ComboBoxStyle.DropDown).Text = path;
@@ -67,7 +71,7 @@ namespace JarisFLVPackager.Tests
                 dialog.BeginInvoke((Action)answer.PerformClick);
                 return true;
             });
-            return this;
+            return Wait(s => !dialog.Modal);
         }
 
         /// <summary>Waits for the message box with this caption and clicks its OK.</summary>
