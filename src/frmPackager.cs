@@ -113,14 +113,20 @@ namespace JarisFLVPackager
             }
             else
             {
+                // The page and the entries use the bare file names of the paths in the boxes,
+                // whether they were browsed or typed.
+                strVideoFile = Path.GetFileName(txtVideoPath.Text);
+                strThumbFile = Path.GetFileName(txtThumbPath.Text);
+                strLogoFile = Path.GetFileName(txtLogoPath.Text);
+
                 // An empty SelectedText means the combo text may have been typed rather than
-                // picked, so it is parsed here. Text without an "x" leaves only index 0, and
-                // reading SizeDims[1] then throws.
+                // picked, so it is parsed here. Text without an "x" leaves only index 0, so the
+                // height is left blank and falls back to 480 below.
                 if (cboVideoSize.SelectedText == "")
                 {
                     string[] SizeDims = cboVideoSize.Text.Split(strDimensionDelimiter, StringSplitOptions.None);
                     txtWidth.Text = SizeDims[0];
-                    txtHeight.Text = SizeDims[1];
+                    txtHeight.Text = SizeDims.Length > 1 ? SizeDims[1] : "";
                 }
 
                 if (saveFileDialog1.ShowDialog() == DialogResult.OK)
@@ -167,9 +173,6 @@ namespace JarisFLVPackager
 
                     if (chkThumbnail.Checked == true)
                     {
-                        // strThumbFile and strLogoFile are set only by their browse buttons. A
-                        // path typed by hand passes validation but leaves these null, which
-                        // concatenates as an empty name.
                         strHTMLPage = strHTMLPage + "&poster=" + strThumbFile;
                     }
                     if (chkLogo.Checked == true)
@@ -269,9 +272,6 @@ namespace JarisFLVPackager
                             entry.DateTime = DateTime.Now;
                             s.PutNextEntry(entry);
 
-                            // The video is copied from the full path in the text box, while the
-                            // entry uses the name captured when browsing, so editing the box by
-                            // hand can separate the two.
                             using (FileStream fs = File.OpenRead(txtVideoPath.Text))
                             {
                                 int vidsourcebyte;
@@ -340,17 +340,15 @@ namespace JarisFLVPackager
                             // Close is important to wrap things up and unlock the file.
                             s.Close();
                         }
+
+                        MessageBox.Show("Zip file successfully created at " + saveFileDialog1.FileName + ".",
+                            "Done");
                     }
                     catch (Exception exc)
                     {
                         // No need to rethrow the exception as for our purposes its handled.
                         Console.WriteLine("Exception during processing {0}", exc);
                     }
-
-                    // This message is shown even after the catch above has swallowed a failure,
-                    // because it sits after the try block.
-                    MessageBox.Show("Zip file successfully created at " + saveFileDialog1.FileName + ".",
-                        "Done");
                 }
             }
 

@@ -138,5 +138,48 @@ namespace JarisFLVPackager.Tests
                 .Run();
             Assert.Equal(new[] { video }, Directory.GetFiles(session.Folder));
         }
+
+        [Fact]
+        public void TypedPathsNameTheEntriesAndThePage()
+        {
+            Session session = new Session();
+            string browsed = session.File("browsed.flv"), video = session.File("typed.flv"), thumb = session.File("thumb.jpg"), logo = session.File("logo.png");
+            session.Browse("btnBrowseVideo", browsed)
+                .Do(s => s.Get<TextBox>("txtVideoPath").Text = video)
+                .Do(s => { s.Get<CheckBox>("chkThumbnail").Checked = true; s.Get<TextBox>("txtThumbPath").Text = thumb; })
+                .Do(s => { s.Get<CheckBox>("chkLogo").Checked = true; s.Get<TextBox>("txtLogoPath").Text = logo; });
+            string zip = session.Package("typed.zip");
+            session.Run();
+
+            Dictionary<string, byte[]> entries = Session.Read(zip);
+            Assert.Equal(new[] { "typed.html", "typed.flv", "JarisFLVPlayer.swf", "logo.png", "thumb.jpg" }, entries.Keys);
+            Assert.Equal(File.ReadAllBytes(video), entries["typed.flv"]);
+            Page(entries, "typed.html", "source=typed.flv&", "&poster=thumb.jpg&logo=logo.png&");
+        }
+
+        [Fact]
+        public void SizeWithoutAnXFallsBackToTheDefaultHeight()
+        {
+            Session session = new Session();
+            string video = session.File("clip.flv");
+            session.Do(s => { s.Get<TextBox>("txtVideoPath").Text = video; s.Get<ComboBox>("cboVideoSize").Text = "800"; });
+            string zip = session.Package("size.zip");
+            session.Run();
+
+            Page(Session.Read(zip), "clip.html", "width=\"800\"", "height=\"480\"");
+        }
+
+        [Fact]
+        public void FailedPackageShowsNoDoneMessage()
+        {
+            Session session = new Session();
+            string video = session.File("clip.flv");
+            session.Do(s => s.Get<TextBox>("txtVideoPath").Text = video)
+                .Do(s => { s.Get<CheckBox>("chkThumbnail").Checked = true; s.Get<TextBox>("txtThumbPath").Text = Path.Combine(s.Folder, "missing.jpg"); })
+                .Click("btnPackage").Answer("Save", Path.Combine(session.Folder, "failed.zip"))
+                .Wait(s => s.Get<Button>("btnPackage").Enabled && s.Get<Button>("btnClose").Enabled || Application.OpenForms.Count > 1)
+                .Do(s => Assert.Single(Application.OpenForms))
+                .Run();
+        }
     }
 }
