@@ -16,13 +16,12 @@ namespace JarisFLVPackager.Tests
             return Path.GetDirectoryName(Path.GetDirectoryName(path));
         }
 
-        /// <summary>The zip's page, checked to carry each text in both its object and its embed tag.</summary>
-        private static string Page(Dictionary<string, byte[]> entries, string name, params string[] inBothTags)
+        /// <summary>Checks that the zip's page carries each text in both its object and its embed tag.</summary>
+        private static void Page(Dictionary<string, byte[]> entries, string name, params string[] inBothTags)
         {
             string page = Encoding.UTF8.GetString(entries[name]);
             foreach (string text in inBothTags)
                 Assert.Equal(2, page.Split(new[] { text }, System.StringSplitOptions.None).Length - 1);
-            return page;
         }
 
         private static string[] Items(ComboBox box)
