@@ -119,15 +119,12 @@ namespace JarisFLVPackager
                 strThumbFile = Path.GetFileName(txtThumbPath.Text);
                 strLogoFile = Path.GetFileName(txtLogoPath.Text);
 
-                // An empty SelectedText means the combo text may have been typed rather than
-                // picked, so it is parsed here. Text without an "x" leaves only index 0, so the
-                // height is left blank and falls back to 480 below.
-                if (cboVideoSize.SelectedText == "")
-                {
-                    string[] SizeDims = cboVideoSize.Text.Split(strDimensionDelimiter, StringSplitOptions.None);
-                    txtWidth.Text = SizeDims[0];
-                    txtHeight.Text = SizeDims.Length > 1 ? SizeDims[1] : "";
-                }
+                // The combo text may have been typed or picked, and may be highlighted, so it is
+                // always parsed here. Text without an "x" leaves only index 0, so the height is
+                // left blank and falls back to 480 below.
+                string[] SizeDims = cboVideoSize.Text.Split(strDimensionDelimiter, StringSplitOptions.None);
+                txtWidth.Text = SizeDims[0];
+                txtHeight.Text = SizeDims.Length > 1 ? SizeDims[1] : "";
 
                 if (saveFileDialog1.ShowDialog() == DialogResult.OK)
                 {
@@ -348,6 +345,7 @@ namespace JarisFLVPackager
                     {
                         // No need to rethrow the exception as for our purposes its handled.
                         Console.WriteLine("Exception during processing {0}", exc);
+                        MessageBox.Show("The zip file could not be created: " + exc.Message, "Error");
                     }
                 }
             }
@@ -400,7 +398,7 @@ namespace JarisFLVPackager
         private void cboVideoSize_SelectedIndexChanged(object sender, EventArgs e)
         {
             // SelectedText is the highlighted part of the edit text, not the chosen item, so this
-            // branch can be skipped after a pick. Packaging then parses Text instead.
+            // branch can be skipped after a pick. Packaging parses Text in any case.
             if (cboVideoSize.Items.Count > 0 && cboVideoSize.SelectedText != "")
             {
                 string[] SizeDims = cboVideoSize.SelectedText.Split(strDimensionDelimiter, StringSplitOptions.None);

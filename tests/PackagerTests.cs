@@ -114,10 +114,13 @@ namespace JarisFLVPackager.Tests
             string picked = session.Package("picked.zip");
             session.Do(s => s.Get<ComboBox>("cboVideoSize").Text = "widex600");
             string typed = session.Package("typed.zip");
+            session.Do(s => { ComboBox size = s.Get<ComboBox>("cboVideoSize"); size.Text = "800x600"; size.Focus(); size.SelectAll(); });
+            string highlighted = session.Package("highlighted.zip");
             session.Run();
 
             Page(Session.Read(picked), "clip.html", "width=\"512\"", "height=\"384\"");
             Page(Session.Read(typed), "clip.html", "width=\"640\"", "height=\"600\"");
+            Page(Session.Read(highlighted), "clip.html", "width=\"800\"", "height=\"600\"");
         }
 
         [Fact]
@@ -169,13 +172,14 @@ namespace JarisFLVPackager.Tests
         }
 
         [Fact]
-        public void FailedPackageShowsNoDoneMessage()
+        public void FailedPackageShowsTheErrorAndNoDoneMessage()
         {
             Session session = new Session();
             string video = session.File("clip.flv");
             session.Do(s => s.Get<TextBox>("txtVideoPath").Text = video)
                 .Do(s => { s.Get<CheckBox>("chkThumbnail").Checked = true; s.Get<TextBox>("txtThumbPath").Text = Path.Combine(s.Folder, "missing.jpg"); })
                 .Click("btnPackage").Answer("Save", Path.Combine(session.Folder, "failed.zip"))
+                .Message("Error")
                 .Wait(s => s.Get<Button>("btnPackage").Enabled && s.Get<Button>("btnClose").Enabled || Application.OpenForms.Count > 1)
                 .Do(s => Assert.Single(Application.OpenForms))
                 .Run();
