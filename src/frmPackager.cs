@@ -164,17 +164,17 @@ namespace JarisFLVPackager
                     // The flashvars query is built twice, once for the object param and once for
                     // the embed attribute. Any change to one must be made to the other or browsers
                     // using different tags will show different players.
-                    strHTMLPage = strHTMLPage + "\t<param name=\"flashvars\" value=\"source=" + strVideoFile + "&type=video&streamtype=file&autostart=";
+                    strHTMLPage = strHTMLPage + "\t<param name=\"flashvars\" value=\"source=" + Uri.EscapeDataString(strVideoFile) + "&type=video&streamtype=file&autostart=";
                     if (radAutostartTrue.Checked == true) strHTMLPage = strHTMLPage + "true";
                     else strHTMLPage = strHTMLPage + "false";
 
                     if (chkThumbnail.Checked == true)
                     {
-                        strHTMLPage = strHTMLPage + "&poster=" + strThumbFile;
+                        strHTMLPage = strHTMLPage + "&poster=" + Uri.EscapeDataString(strThumbFile);
                     }
                     if (chkLogo.Checked == true)
                     {
-                        strHTMLPage = strHTMLPage + "&logo=" + strLogoFile;
+                        strHTMLPage = strHTMLPage + "&logo=" + Uri.EscapeDataString(strLogoFile);
                         // When no other position is selected, the last branch gives bottom right.
                         if (radTopLeft.Checked == true)
                             strHTMLPage = strHTMLPage + "&logoposition=top left";
@@ -206,16 +206,16 @@ namespace JarisFLVPackager
 
                     strHTMLPage = strHTMLPage + " src=\"JarisFLVPlayer.swf\" allowfullscreen=\"true\" allowscriptaccess=\"always\" bgcolor=\"#000000\" quality=\"high\" scale=\"noscale\" wmode=\"opaque\" ";
 
-                    strHTMLPage = strHTMLPage + " flashvars=\"source=" + strVideoFile + "&type=video&streamtype=file&autostart=";
+                    strHTMLPage = strHTMLPage + " flashvars=\"source=" + Uri.EscapeDataString(strVideoFile) + "&type=video&streamtype=file&autostart=";
                     if (radAutostartTrue.Checked == true) strHTMLPage = strHTMLPage + "true";
                     else strHTMLPage = strHTMLPage + "false";
                     if (chkThumbnail.Checked == true)
                     {
-                        strHTMLPage = strHTMLPage + "&poster=" + strThumbFile;
+                        strHTMLPage = strHTMLPage + "&poster=" + Uri.EscapeDataString(strThumbFile);
                     }
                     if (chkLogo.Checked == true)
                     {
-                        strHTMLPage = strHTMLPage + "&logo=" + strLogoFile;
+                        strHTMLPage = strHTMLPage + "&logo=" + Uri.EscapeDataString(strLogoFile);
                         if (radTopLeft.Checked == true)
                             strHTMLPage = strHTMLPage + "&logoposition=top left";
                         else if (radTopRight.Checked == true)
