@@ -170,7 +170,7 @@ namespace JarisFLVPackager
             this.tbAlpha.TabIndex = 6;
             this.tbAlpha.TickFrequency = 10;
             this.tbAlpha.Value = 30;
-            this.tbAlpha.Scroll += new System.EventHandler(this.trackBar1_Scroll);
+            this.tbAlpha.Scroll += new System.EventHandler(this.tbAlpha_Scroll);
             // 
             // lblAlphaLabel
             // 

@@ -37,7 +37,7 @@ namespace JarisFLVPackager
             txtHeight = new TextBox();
         }
 
-        private void trackBar1_Scroll(object sender, EventArgs e)
+        private void tbAlpha_Scroll(object sender, EventArgs e)
         {
             lblAlphaValue.Text = tbAlpha.Value.ToString();
         }
