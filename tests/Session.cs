@@ -16,7 +16,7 @@ namespace JarisFLVPackager.Tests
     /// </summary>
     public sealed class Session
     {
-        private static readonly Random Bytes = new Random();
+        private static readonly Random Random = new Random();
         private readonly List<Func<bool>> steps = new List<Func<bool>>();
         private frmPackager form;
 
@@ -26,7 +26,7 @@ namespace JarisFLVPackager.Tests
         public string File(string name)
         {
             byte[] bytes = new byte[5000];
-            Bytes.NextBytes(bytes);
+            Random.NextBytes(bytes);
             string path = Path.Combine(Folder, name);
             System.IO.File.WriteAllBytes(path, bytes);
             return path;
